@@ -66,7 +66,6 @@ namespace USB_Link
             this.textBoxMessage.BorderStyle = BorderStyle.None;
             int margin = 6;
             this.textBoxMessage.Location = new Point(margin, 0);
-            this.textBoxMessage.Size = new Size(ClientSize.Width, ClientSize.Height - panelButtons.Height - (2 * margin));
 
             // buttonOK properties
             this.buttonOK.DialogResult = DialogResult.OK;
@@ -98,6 +97,8 @@ namespace USB_Link
             // Form properties
             this.AutoScaleMode = AutoScaleMode.None;
             this.ClientSize = new Size(300, 150);
+            // Taille du TextBox, une fois connues celles de la fenêtre et du panneau des boutons
+            this.textBoxMessage.Size = new Size(ClientSize.Width - (2 * margin), ClientSize.Height - panelButtons.Height - (2 * margin));
             this.Controls.Add(this.panelButtons);
             this.Controls.Add(this.textBoxMessage);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;

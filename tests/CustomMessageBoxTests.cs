@@ -5,7 +5,7 @@ namespace USB_Link
 {
     public class CustomMessageBoxTests
     {
-        // Confirmation : titre et message affichés, Annuler renvoie Cancel
+        // Confirmation : titre et message affichés sans chevaucher les boutons, Annuler renvoie Cancel
         [Fact]
         public void ConfirmationCancelReturnsCancel()
         {
@@ -13,7 +13,12 @@ namespace USB_Link
             {
                 Assert.Equal(DialogResult.Cancel, ShowAndClick(box, box.CancelButton));
                 Assert.Equal("USB Link", box.Text);
-                Assert.Equal("Le périphérique est prêt.", box.Controls["textBoxMessage"].Text);
+                Control textBoxMessage = box.Controls["textBoxMessage"];
+                Assert.Equal("Le périphérique est prêt.", textBoxMessage.Text);
+
+                // Le message tient dans la boîte, au-dessus du panneau des boutons
+                Assert.True(textBoxMessage.Bottom <= box.Controls["panelButtons"].Top, textBoxMessage.Bounds.ToString());
+                Assert.True(textBoxMessage.Right <= box.ClientSize.Width, textBoxMessage.Bounds.ToString());
             }
         }
 
