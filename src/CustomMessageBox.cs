@@ -60,10 +60,6 @@ namespace USB_Link
 
             // Définir les propriétés du TextBox
             this.textBoxMessage.Cursor = Cursors.Arrow;
-            this.textBoxMessage.ReadOnly = true;
-            this.textBoxMessage.TabStop = false;
-            this.textBoxMessage.BackColor = SystemColors.Control;
-            this.textBoxMessage.BorderStyle = BorderStyle.None;
             int margin = 6;
             this.textBoxMessage.Location = new Point(margin, 0);
 
